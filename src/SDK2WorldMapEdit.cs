@@ -338,8 +338,16 @@ public class SDK2WorldMapEdit : Form
 
     private void ヘルプToolStripMenuItem1_Click(object sender, EventArgs e)
     {
-        // Starts the file through the shell, relative to the working directory.
-        Process.Start("manual.pdf");
+        // Starts the file through the shell, relative to the working directory. Mono's shell start
+        // on Linux does not hand a document on to xdg-open, so xdg-open is started there itself.
+        if (Environment.OSVersion.Platform == PlatformID.Unix)
+        {
+            Process.Start("xdg-open", "manual.pdf");
+        }
+        else
+        {
+            Process.Start("manual.pdf");
+        }
     }
 
     //エリア編集処理
