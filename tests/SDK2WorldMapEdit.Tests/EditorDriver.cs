@@ -29,18 +29,12 @@ public class EditorDriver : IDisposable
 
     public byte[] Rom
     {
-        get { return (byte[]) Get("rom"); }
-        set { typeof(Editor).GetField("rom", Private).SetValue(Form, value); }
-    }
-
-    public object Get(string field)
-    {
-        return typeof(Editor).GetField(field, Private).GetValue(Form);
+        get { return Field<byte[]>("rom"); }
     }
 
     public T Field<T>(string field)
     {
-        return (T) Get(field);
+        return (T) typeof(Editor).GetField(field, Private).GetValue(Form);
     }
 
     public string Text(string field)
@@ -67,15 +61,6 @@ public class EditorDriver : IDisposable
         m.Invoke(Form, new[] {null, args});
     }
 
-    /// <summary>
-    /// The file the open dialog would hand to ROMopen_FileOk.
-    /// </summary>
-    public void Open(string path)
-    {
-        Field<FileDialog>("ROMopen").FileName = path;
-        Call("ROMopen_FileOk");
-    }
-
     public const int ImageSize = 0x400000;
 
     /// <summary>
@@ -88,13 +73,14 @@ public class EditorDriver : IDisposable
     }
 
     /// <summary>
-    /// Saves the image in the test folder and opens it through the form's open handler.
+    /// Saves the image in the test folder and hands it to ROMopen_FileOk, as the open dialog does.
     /// </summary>
     public string OpenImage(byte[] image)
     {
         var path = Path.Combine(Dir, "game.smc");
         File.WriteAllBytes(path, image);
-        Open(path);
+        Field<FileDialog>("ROMopen").FileName = path;
+        Call("ROMopen_FileOk");
         return path;
     }
 
