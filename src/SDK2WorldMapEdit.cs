@@ -16,6 +16,11 @@ public class SDK2WorldMapEdit : Form
     /// </summary>
     private byte[] rom;
     /// <summary>
+    /// The file that rom was read from. 上書き保存 writes here, not to the name last chosen in the
+    /// open dialog, which a refused load leaves pointing at another file.
+    /// </summary>
+    private string romFile;
+    /// <summary>
     /// File offset of the route record loaded last (bank added). ViaApply writes points here.
     /// </summary>
     private int RouteAdrs;
@@ -174,9 +179,9 @@ public class SDK2WorldMapEdit : Form
 
     private void 上書き保存ToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        // Overwrites the file chosen in the open dialog with the whole in-memory image. Edits
+        // Overwrites the file that the in-memory image was read from with the whole image. Edits
         // exist only in rom until this or save-as runs.
-        File.WriteAllBytes(ROMopen.FileName, rom);
+        File.WriteAllBytes(romFile, rom);
         MessageBox.Show("保存しました", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
             MessageBoxDefaultButton.Button1);
     }
@@ -199,7 +204,7 @@ public class SDK2WorldMapEdit : Form
             case 6291968L:
             {
                 // If the user answers No, nothing is read, and any image loaded earlier stays in
-                // memory.
+                // memory, still saved to its own file.
                 DialogResult r = MessageBox.Show("ヘッダが付いています。ヘッダを削除して読み込みますか?\n(いいえを選択するとヘッダを削除せず読み込みません)",
                     "開く",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -213,6 +218,7 @@ public class SDK2WorldMapEdit : Form
                         var l = new List<byte>(rom);
                         l.RemoveRange(0, 0x200);
                         rom = l.ToArray();
+                        romFile = ROMopen.FileName;
                         // The stripped image is written back over the opened file at once. The
                         // header is gone from disk even if the user never saves.
                         File.WriteAllBytes(ROMopen.FileName, rom);
@@ -226,6 +232,7 @@ public class SDK2WorldMapEdit : Form
             case 4194304L:
             case 6291456L:
                 rom = File.ReadAllBytes(ROMopen.FileName);
+                romFile = ROMopen.FileName;
                 break;
             // Any other size may still be read, but the default button is No, so pressing Enter
             // cancels the load.
@@ -240,6 +247,7 @@ public class SDK2WorldMapEdit : Form
                 {
                     case DialogResult.Yes:
                         rom = File.ReadAllBytes(ROMopen.FileName);
+                        romFile = ROMopen.FileName;
                         break;
                     default:
                         break;
@@ -312,11 +320,12 @@ public class SDK2WorldMapEdit : Form
         var redPen = new Pen(Color.Red, 3);
         // Needs at least two points. With count + 2 entries there are always two or more.
         g1.DrawLines(redPen, poi);
+        redPen.Dispose();
         g1.Dispose();
-        // Copies the picture already shown. A map must be chosen in Map first, or Image is still
-        // empty. Lines from earlier loads stay in the copy, so paths add up until the map is
-        // chosen again.
-        var b = new Bitmap(MapView.Image);
+        // Copies the picture already shown. With no map chosen in Map yet, Image is still empty
+        // and the path is shown alone. Lines from earlier loads stay in the copy, so paths add up
+        // until the map is chosen again.
+        var b = new Bitmap(MapView.Image ?? p);
         var g2 = Graphics.FromImage(b);
         g2.DrawImage(p, 0, 0, p.Width, p.Height);
         g2.Dispose();
@@ -331,6 +340,11 @@ public class SDK2WorldMapEdit : Form
     /// </summary>
     private void ViaPointT_SelectedIndexChanged(object sender, EventArgs e)
     {
+        // Clearing the list on a load or apply leaves no point selected (-1): nothing to show.
+        if (ViaPointT.SelectedIndex < 0)
+        {
+            return;
+        }
         // Coordinates are shown in decimal, while most other fields on this form use hex.
         ViaX.Text = Convert.ToString(ViaPointX[ViaPointT.SelectedIndex]);
         ViaY.Text = Convert.ToString(ViaPointY[ViaPointT.SelectedIndex]);
@@ -828,11 +842,16 @@ public class SDK2WorldMapEdit : Form
     }
 
     /// <summary>
-    /// Needs a route loaded and a point selected in the list. The arrays and RouteAdrs come from
-    /// the last RouteLoad.
+    /// Needs a route loaded and a point selected in the list; with none selected (-1), as after
+    /// the list is rebuilt, nothing is written. The arrays and RouteAdrs come from the last
+    /// RouteLoad.
     /// </summary>
     private void ViaApply_Click(object sender, EventArgs e)
     {
+        if (ViaPointT.SelectedIndex < 0)
+        {
+            return;
+        }
         // Input is decimal and must fit a signed 16-bit value, the same range as the stored
         // coordinate.
         ViaPointX[ViaPointT.SelectedIndex] = Convert.ToInt16(ViaX.Text, 10);
@@ -848,8 +867,9 @@ public class SDK2WorldMapEdit : Form
         }
         var redPen = new Pen(Color.Red, 3);
         g1.DrawLines(redPen, poi);
+        redPen.Dispose();
         g1.Dispose();
-        var b = new Bitmap(MapView.Image);
+        var b = new Bitmap(MapView.Image ?? p);
         var g2 = Graphics.FromImage(b);
         g2.DrawImage(p, 0, 0, p.Width, p.Height);
         g2.Dispose();
@@ -913,6 +933,11 @@ public class SDK2WorldMapEdit : Form
         byte IU;
         byte ID;
         // Needs an item selected in AreaList. The index picks the 3-byte entry in the area table.
+        // With none selected (-1), nothing is written.
+        if (AreaList.SelectedIndex < 0)
+        {
+            return;
+        }
         var i = (byte) AreaList.SelectedIndex;
         AreaAddr = Convert.ToUInt16(AreaAdrs.Text, 16);
         AreaStatus = Convert.ToByte(Status.Text, 16);

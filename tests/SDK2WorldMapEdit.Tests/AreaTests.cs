@@ -128,6 +128,19 @@ public class AreaTests
     }
 
     [Fact]
+    public void ListApplyAfterReadByNumberWithNoListedAreaWritesNothing()
+    {
+        using (var d = OpenAreas(0x00, 0x0D))
+        {
+            d.Type("AreaNoT", "1");
+            d.Call("button2_Click");
+            var before = d.Rom.ToArray();
+            d.Call("button1_Click");
+            Assert.True(before.SequenceEqual(d.Rom));
+        }
+    }
+
+    [Fact]
     public void WriteByNumberWritesFieldsAndMovesNameWhenLinkIsAdded()
     {
         using (var d = OpenAreas(0x00, 0x0D))

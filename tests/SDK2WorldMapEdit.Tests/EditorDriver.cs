@@ -75,9 +75,9 @@ public class EditorDriver : IDisposable
     /// <summary>
     /// Saves the image in the test folder and hands it to ROMopen_FileOk, as the open dialog does.
     /// </summary>
-    public string OpenImage(byte[] image)
+    public string OpenImage(byte[] image, string name = "game.smc")
     {
-        var path = Path.Combine(Dir, "game.smc");
+        var path = Path.Combine(Dir, name);
         File.WriteAllBytes(path, image);
         Field<FileDialog>("ROMopen").FileName = path;
         Call("ROMopen_FileOk");

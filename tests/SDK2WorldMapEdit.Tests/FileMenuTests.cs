@@ -60,6 +60,24 @@ public class FileMenuTests
     }
 
     [Fact]
+    public void OverwriteSaveAfterRefusedOpenWritesToFileImageCameFrom()
+    {
+        using (var d = new EditorDriver())
+        {
+            var path = d.OpenImage(new byte[EditorDriver.ImageSize]);
+            d.Rom[5] = 0x77;
+            var other = new byte[EditorDriver.ImageSize + 0x200];
+            other[5] = 0x55;
+            EditorDriver.WhenShown(box => box.DialogResult = DialogResult.No);
+            var refused = d.OpenImage(other, "other.smc");
+            EditorDriver.WhenShown(EditorDriver.PressDefault);
+            d.Call("上書き保存ToolStripMenuItem_Click");
+            Assert.Equal(other, File.ReadAllBytes(refused));
+            Assert.Equal(0x77, File.ReadAllBytes(path)[5]);
+        }
+    }
+
+    [Fact]
     public void SaveAsWritesMemoryToChosenFileAndLeavesOpenedOne()
     {
         using (var d = new EditorDriver())

@@ -93,6 +93,21 @@ public class RouteTests
     }
 
     [Fact]
+    public void RouteWithNoMapChosenIsLoadedDrawnAndWritten()
+    {
+        using (var d = OpenRoute())
+        {
+            d.Type("Route", "1");
+            d.Call("RouteLoad_Click");
+            Assert.True(IsRed(d, 100, 100));
+            d.Field<ListBox>("ViaPointT").SelectedIndex = 0;
+            d.Type("ViaX", "-8");
+            d.Call("ViaApply_Click");
+            Assert.Equal(new byte[] {0xF8, 0xFF, 0x64, 0x00}, d.Rom.Skip(Record + 5).Take(4));
+        }
+    }
+
+    [Fact]
     public void ChoosingMapAgainClearsDrawnPath()
     {
         using (var d = LoadRoute())
@@ -110,6 +125,9 @@ public class RouteTests
             d.Field<ListBox>("ViaPointT").SelectedIndex = 2;
             Assert.Equal("-3", d.Text("ViaX"));
             Assert.Equal("50", d.Text("ViaY"));
+            // Clearing the list (a reload or apply) leaves no point selected, which shows nothing.
+            d.Field<ListBox>("ViaPointT").ClearSelected();
+            Assert.Equal("-3", d.Text("ViaX"));
         }
     }
 
@@ -122,6 +140,9 @@ public class RouteTests
             d.Type("ViaX", "-2");
             d.Type("ViaY", "150");
             Array.Clear(d.Rom, Record + 5, 16);
+            d.Call("ViaApply_Click");
+            // The rebuilt list has no point selected, so a second apply writes nothing.
+            d.Type("ViaX", "7");
             d.Call("ViaApply_Click");
             Assert.Equal(new byte[]
             {
